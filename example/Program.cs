@@ -17,7 +17,7 @@ while (!Application.quitRequested && (line = Console.ReadLine()) != null)
     switch (words.FirstOrDefault())
     {
         case "click":
-            foreach (Button button in Find<Button>().Where(b => b.name == words[1]))
+            foreach (Button button in GameObject.FindObjectsOfType<Button>().Where(b => b.name == words[1]))
                 button.onClick.Invoke();
             break;
         case "wait":
@@ -30,15 +30,15 @@ while (!Application.quitRequested && (line = Console.ReadLine()) != null)
             GameLastingData.CurrSceneLevelScore = int.Parse(words[1]);
             break;
         case "lift":
-            foreach (WheelCollider wheel in Find<WheelCollider>().Take(int.Parse(words[1])))
+            foreach (WheelCollider wheel in GameObject.FindObjectsOfType<WheelCollider>().Take(int.Parse(words[1])))
                 wheel.ground = null;
             break;
         case "offroad":
-            foreach (WheelCollider wheel in Find<WheelCollider>())
+            foreach (WheelCollider wheel in GameObject.FindObjectsOfType<WheelCollider>())
                 wheel.ground = field;
             break;
         case "drop":
-            foreach (Item item in Find<Item>().Take(int.Parse(words[1])))
+            foreach (Item item in GameObject.FindObjectsOfType<Item>().Take(int.Parse(words[1])))
                 item.OnTriggerExit(loadArea);
             break;
         default:
@@ -47,9 +47,6 @@ while (!Application.quitRequested && (line = Console.ReadLine()) != null)
     }
     Step();
 }
-
-// The components of the active, live objects.
-T[] Find<T>() => GameObject.All.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToArray();
 
 // Runs a frame and prints the status line, with the active objects under the UI root.
 void Step()

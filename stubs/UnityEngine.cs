@@ -19,6 +19,10 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object obj) => obj.Owner.Tree().ToList().ForEach(o => o.kept = true);
 
+        // The components of the active, live objects.
+        public static T[] FindObjectsOfType<T>() where T : Object =>
+            GameObject.All.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToArray();
+
         public static implicit operator bool(Object obj) => obj is not null && obj.Owner?.destroyed != true;
     }
 
@@ -116,14 +120,14 @@ namespace UnityEngine
     {
         const string FileName = "PlayerPrefs.txt";
 
-        static Dictionary<string, string> Load() => File.Exists(FileName)
+        // Read once; each change is written back at once.
+        static readonly Dictionary<string, string> prefs = File.Exists(FileName)
             ? File.ReadAllLines(FileName).Select(l => l.Split('=', 2)).ToDictionary(p => p[0], p => p[1]) : new();
 
-        public static int GetInt(string key, int defaultValue) => Load().TryGetValue(key, out string value) ? int.Parse(value) : defaultValue;
+        public static int GetInt(string key, int defaultValue) => prefs.TryGetValue(key, out string value) ? int.Parse(value) : defaultValue;
 
         public static void SetInt(string key, int value)
         {
-            var prefs = Load();
             prefs[key] = value.ToString();
             File.WriteAllLines(FileName, prefs.Select(p => p.Key + "=" + p.Value));
         }
@@ -168,8 +172,7 @@ namespace UnityEngine
 
         static void Frame()
         {
-            var behaviours = GameObject.All.Where(o => !o.destroyed && o.activeInHierarchy)
-                .SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+            var behaviours = Object.FindObjectsOfType<MonoBehaviour>();
             // All Awake before any Start, as when a scene loads; a behaviour destroyed since is skipped.
             foreach (var b in behaviours.Where(b => awoken.Add(b)))
                 Call(b, "Awake");

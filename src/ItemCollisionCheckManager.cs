@@ -26,7 +26,7 @@ public class ItemCollisionCheckManager : MonoBehaviour
             yield return new WaitForSeconds(1f);
             // Counts items still on the car, checked once per second, so a reset can lag a fall by
             // up to a second.
-            IsOnCarCount = itemList.Count(m => (m.CheckIsOnCar) ? true : false);
+            IsOnCarCount = itemList.Count(m => m.CheckIsOnCar);
             // Integer division: with 5 items, 5/2 = 2, so the timer runs only while fewer than 2
             // remain. With no items, 0 < 0 never starts it.
             if (IsOnCarCount < itemList.Count/2)

@@ -30,11 +30,7 @@ public class RoadCollisionCheck : MonoBehaviour
             wheelCollisionCount = wheelList.Count(m =>
             {
                 // A false result means the wheel touches nothing, so it counts as off the road.
-                var a = m.GetGroundHit(out wheelHit);
-
-                if (a && wheelHit.collider.CompareTag("Road"))
-                    return true;
-                return false;
+                return m.GetGroundHit(out wheelHit) && wheelHit.collider.CompareTag("Road");
             });
             // The timer runs only when no wheel at all is on a "Road"-tagged collider. Touching
             // any other ground counts as off the road.

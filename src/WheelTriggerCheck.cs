@@ -24,7 +24,7 @@ public class WheelTriggerCheck : MonoBehaviour
         {
             yield return new WaitForSeconds(1f);
             // No grace period: unlike the road check, this one starts a second after Start.
-            wheelNotTriggerCount = wheelList.Count(m => (!m.isGrounded) ? true : false);
+            wheelNotTriggerCount = wheelList.Count(m => !m.isGrounded);
             // With 4 wheels, 4/2 = 2, so 3 or more airborne wheels start the timer. With no
             // wheels, 0 > 0 never starts it.
             if (wheelNotTriggerCount > wheelList.Count/2)

@@ -56,4 +56,4 @@ public class RoadCollisionCheck : MonoBehaviour
             ItemManager.Instance.GameOver(false);
         }
     }
-    }
+}

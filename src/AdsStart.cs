@@ -22,8 +22,8 @@ public class AdsStart : MonoBehaviour
         //设置包名
         GameAdsManager.SetPackage("com.trucker.driver.speedfun");
         //实现游戏中接口
-        GameInterface gifc = new GameInterfaceImp();
-        gifc.SetInterface(gifc);
+        GameInterface gameInterface = new GameInterfaceImp();
+        gameInterface.SetInterface(gameInterface);
         DontDestroyOnLoad(gameObject);
     }
 
